@@ -1,0 +1,34 @@
+namespace FSharpPlus.Data;
+
+using System;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Diagnostics.Contracts;
+using System.Runtime.CompilerServices;
+using Microsoft.FSharp.Core;
+using static System.String;
+
+[AutoOpen]
+[CompilationMapping(SourceConstructFlags.Module)]
+public static class FreePrimitives
+{
+    [Serializable]
+    internal sealed class DefaultValueFunc<T0, T1, T> : FSharpFunc<Free<T1, T>, T>
+    {
+        [DebuggerNonUserCode]
+        internal DefaultValueFunc() { }
+        /// <summary>
+        /// The argument is never read, so even null returns default(T): null or zero.
+        /// </summary>
+        public override T Invoke(Free<T1, T> _arg1)
+        {
+            T arg00 = default(T);
+            return arg00;
+        }
+
+        /// <summary>
+        /// It holds no state, so one shared instance per type combination serves every caller.
+        /// </summary>
+        internal static readonly DefaultValueFunc<T0, T1, T> DefaultInstance = new DefaultValueFunc<T0, T1, T>();
+    }
+}

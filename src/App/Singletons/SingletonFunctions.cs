@@ -6,7 +6,6 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Linq;
 using Microsoft.FSharp.Collections;
 using FSharpPlus;
-using FSharpPlus.Internals;
 
 namespace App.Singletons
 {

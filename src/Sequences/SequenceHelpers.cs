@@ -11,6 +11,10 @@ namespace Sequences
             /// One shared instance per T; the type holds no state, so callers can reuse it freely.
             /// </summary>
             internal static readonly SingletonSequenceFunc<T> Instance = new SingletonSequenceFunc<T>();
+
+            public override IEnumerable<T> Invoke(T x) {
+                return Microsoft.FSharp.Collections.SeqModule.Singleton(x);
+            }
         }
     }
 }

@@ -11,6 +11,10 @@ namespace App.Obfuscated {
             /// state.
             /// </summary>
             internal static readonly ConstantSequenceFunction<T> Instance = new ConstantSequenceFunction<T>();
+
+            public override IEnumerable<T> Invoke(T x) {
+                return Microsoft.FSharp.Collections.SeqModule.Singleton(x);
+            }
         }
     }
 }

@@ -8,9 +8,7 @@ namespace FSharpPlus.Data
     /// <summary>
     /// Auto opening module for working with the Free type.
     /// </summary>
-    [AutoOpen]
-    [System.Runtime.CompilerServices.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Module)]
-    public static class FreePrimitives
+    public static partial class FreePrimitives
     {
         [Serializable()]
         internal sealed class DefaultResult<T0, T1, T> : FSharpFunc<Free<T1, T>, T>

@@ -8,9 +8,12 @@ using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using static System.String;
 
+/// <summary>
+/// F# treats this class as a module, opened with its namespace.
+/// </summary>
 [AutoOpen]
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class FreePrimitives
+public static partial class FreePrimitives
 {
     [Serializable]
     internal sealed class DefaultValueFunc<T0, T1, T> : FSharpFunc<Free<T1, T>, T>

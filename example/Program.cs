@@ -3,6 +3,7 @@ using System;
 using FSharpPlus.Data;
 using Microsoft.FSharp.Core;
 
+var identity = new Functional.Closures.IdentityFunction<int>();
 var plusOne = FSharpFunc<int, int>.FromConverter(x => x + 1);
 var timesTwo = FSharpFunc<int, int>.FromConverter(x => x * 2);
 var composed = new Functional.Closures.ComposedFunction<int>(timesTwo, plusOne);
@@ -14,7 +15,7 @@ var addition = new Functional.Closures.UnsupportedAdditionClosureOne<int, int>(p
 foreach (var arg in args)
 {
     int x = int.Parse(arg);
-    Console.WriteLine($"identity({x}) = {new Functional.Closures.IdentityFunction<int>().Invoke(x)}");
+    Console.WriteLine($"identity({x}) = {identity.Invoke(x)}");
     Console.WriteLine($"composition: ({x} + 1) * 2 = {composed.Invoke(x)}");
     Console.WriteLine($"Kleisli over Identity: ({x} + 1) * 2 = {kleisli.Invoke(x).item}");
     Console.WriteLine($"singleton list: {App.SingletonFunctions.SingletonListFunc<int>.Instance.Invoke(x)}");

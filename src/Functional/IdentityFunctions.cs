@@ -14,45 +14,45 @@ namespace Functional
 		/// Serializable lets closures holding this function be serialized.
 		/// </summary>
 		[Serializable]
-		internal sealed class IdentityFunction<c> : FSharpFunc<c, c>
+		internal sealed class IdentityFunction<T> : FSharpFunc<T, T>
 		{
 			[DebuggerNonUserCode]
 			internal IdentityFunction()
 			{
 			}
 
-			public override c Invoke(c x)
+			public override T Invoke(T x)
 			{
 				// Operators.Identity returns x as given, including null.
-				return Operators.Identity<c>(x);
+				return Operators.Identity<T>(x);
 			}
 		}
 
 		[Serializable]
-		internal sealed class IdentityFunctionAlt<d> : FSharpFunc<d, d>
+		internal sealed class IdentityFunctionAlt<T> : FSharpFunc<T, T>
 		{
 			[DebuggerNonUserCode]
 			internal IdentityFunctionAlt()
 			{
 			}
 
-			public override d Invoke(d x)
+			public override T Invoke(T x)
 			{
-				return Operators.Identity<d>(x);
+				return Operators.Identity<T>(x);
 			}
 		}
 
 		[Serializable]
-		internal sealed class IdentityFunctionCopy<d> : FSharpFunc<d, d>
+		internal sealed class IdentityFunctionCopy<T> : FSharpFunc<T, T>
 		{
 			[DebuggerNonUserCode]
 			internal IdentityFunctionCopy()
 			{
 			}
 
-			public override d Invoke(d x)
+			public override T Invoke(T x)
 			{
-				return Operators.Identity<d>(x);
+				return Operators.Identity<T>(x);
 			}
 		}
 	}

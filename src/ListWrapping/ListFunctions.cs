@@ -9,7 +9,7 @@ namespace ListWrapping
     internal static partial class ListFunctions
     {
         [Serializable]
-        internal sealed class SingletonListMapper<c> : FSharpFunc<c, FSharpList<c>>
+        internal sealed class SingletonListMapper<T> : FSharpFunc<T, FSharpList<T>>
         {
             [DebuggerNonUserCode]
             internal SingletonListMapper()
@@ -19,7 +19,7 @@ namespace ListWrapping
             /// <summary>
             /// Each call returns a new one-element list holding the value.
             /// </summary>
-            public override FSharpList<c> Invoke(c value)
+            public override FSharpList<T> Invoke(T value)
             {
                 return FSharpPlus.List.singleton(value);
             }
@@ -28,7 +28,7 @@ namespace ListWrapping
             /// One shared instance per type argument; the class holds no state, so reusing it
             /// avoids allocating a new function object at each use.
             /// </summary>
-            internal static readonly SingletonListMapper<c> Instance = new SingletonListMapper<c>();
+            internal static readonly SingletonListMapper<T> Instance = new SingletonListMapper<T>();
         }
     }
 }

@@ -10,9 +10,9 @@ namespace Functional {
 		IdentityFunction<T> : Microsoft.FSharp.Core.FSharpFunc<T, T> {
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()] internal IdentityFunction() {}
 			/// <summary>
-			/// Returns the same value or reference it was given; the cast changes nothing.
+			/// Returns the same value or reference it was given.
 			/// </summary>
-			public override T Invoke(T x) { return (T)(x); }
+			public override T Invoke(T x) { return x; }
 		}
 		[Serializable] internal sealed class
 		ComposedFunction<T> : Microsoft.FSharp.Core.FSharpFunc<T, T> {
@@ -29,7 +29,7 @@ namespace Functional {
 			public override T Invoke(T x) {
 				// func1 runs first and its result feeds func2, the reverse of the constructor's
 				// argument order. With func1 = x+1 and func2 = x*2, input 3 gives 8, not 7.
-				return (T)(this.func2.Invoke(this.func1.Invoke(x)));
+				return this.func2.Invoke(this.func1.Invoke(x));
 			}
 		}
 

@@ -15,10 +15,9 @@ namespace App.Obfuscated {
       }
       
       public override Identity<V> Invoke(T x) {
-        var a = this.First.Invoke(x);
         // Unwraps the first step's Identity through item; the second step's Identity is returned
         // as is.
-        return Second.Invoke(a.item);
+        return Second.Invoke(this.First.Invoke(x).item);
       }
     }
   }

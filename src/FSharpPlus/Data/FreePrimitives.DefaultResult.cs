@@ -27,8 +27,7 @@ namespace FSharpPlus.Data
             {
                 // Never reads the argument; always returns default(T): null for reference types,
                 // zero for numeric ones.
-                T _fsac_ret = default(T);
-                return _fsac_ret;
+                return default(T);
             }
         }
     }

@@ -25,8 +25,7 @@ public static partial class FreePrimitives
         /// </summary>
         public override T Invoke(Free<T1, T> _arg1)
         {
-            T arg00 = default(T);
-            return arg00;
+            return default(T);
         }
 
         /// <summary>

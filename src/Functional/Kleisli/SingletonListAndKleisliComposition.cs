@@ -42,11 +42,10 @@ namespace Functional.Kleisli
             internal ComposedIdentityFunc(FSharpFunc<T, Identity<U>> first, FSharpFunc<U, Identity<V>> second) { this.First = first; this.Second = second; }
             public override Identity<V> Invoke(T x)
             {
-                Identity<U> a = First.Invoke(x);
                 // Identity is a plain wrapper, so the first step's result is unwrapped with no
                 // check and handed straight to the second; the second step's Identity is returned
                 // as is.
-                return Second.Invoke(a.item);
+                return Second.Invoke(First.Invoke(x).item);
             }
         }
     }
